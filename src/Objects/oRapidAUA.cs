@@ -1,0 +1,146 @@
+using System;
+using Encrypt;
+using System.IO;
+using System.Reflection;
+
+namespace Konfigurator.Objects
+{
+    /// <summary>
+    /// Extends the base config file with two lines of its own: index 4 holds the encrypted TCP
+    /// server address and index 5 holds the application record.
+    /// </summary>
+    public class oRapidAUA : oStandard
+    {
+        public int AppId = 0;
+        public string SerwerTCP = "";
+        
+        public string AppOpis = "Basen";
+        public string AppNazwa = "RapidAQUA";
+        public bool AppCzyBasen = true;
+
+        public void Zapisz()
+        {
+
+            Assembly asm = Assembly.GetEntryAssembly();
+            Zapisz(Path.Combine(Environment.CurrentDirectory, "config.prm"));
+        }
+
+        /// <summary>
+        /// The base class writes first. The file is then read back so its leading lines survive,
+        /// and only indexes 4 and 5 are replaced. A failed read is ignored, and the missing lines
+        /// are written out empty.
+        /// </summary>
+        public void Zapisz(string nazwaPliku)
+        {
+            base.Zapisz(nazwaPliku);
+
+            string[] linijki = new string[6];
+
+            string[] tmp2 = new string[0];
+
+            try
+            {
+                if (File.Exists(nazwaPliku))
+                {
+                    tmp2 = File.ReadAllLines(nazwaPliku);
+                }
+            }
+            catch { }
+
+            // At most six lines are kept, so any later lines in the file are dropped on save.
+            for (int i = 0; i < linijki.Length && i < tmp2.Length; i++)
+            {
+                linijki[i] = tmp2[i];
+            }
+
+            try
+            {
+                hash_algorithm hs = new hash_algorithm("SHA1");
+                // These Encrypt arguments must match the Decrypt call in Load, or SerwerTCP will
+                // not read back.
+                linijki[4] = hs.Encrypt(SerwerTCP, "<passphrase>", "<salt>", 2, "<init-vector-16>", 256);
+
+                // The format is "id;name;description;flag" with a flag of 1 or 0, e.g.
+                // "3;RapidAQUA;Basen;1". The name and description must not contain ';', or the
+                // fields shift on load.
+                linijki[5] = AppId + ";" + AppNazwa + ";" + AppOpis + ";" + (AppCzyBasen ? 1 : 0);
+                File.WriteAllLines(nazwaPliku, linijki);
+            }
+            catch(Exception ex)
+            {
+                throw new oException("Zapis nie powiódł się", ex);
+            }
+
+        }
+        public static oRapidAUA Load()
+        {
+            Assembly asm = Assembly.GetEntryAssembly();
+            return Load(Path.Combine(Environment.CurrentDirectory, "config.prm"));
+            
+        }
+        public static oRapidAUA Load(string nazwaPliku)
+        {
+
+            oStandard rmua = oStandard.Load(nazwaPliku);
+
+            oRapidAUA owdr = null;
+            if (File.Exists(nazwaPliku))
+            {
+                try
+                {
+                    string[] linijki = File.ReadAllLines(nazwaPliku);
+
+                    hash_algorithm hs = new hash_algorithm("SHA1");
+
+
+                    owdr = new oRapidAUA();
+                    owdr.Serwer = rmua.Serwer;
+                    owdr.Baza = rmua.Baza;
+                    owdr.Uzytkownik = rmua.Uzytkownik;
+                    owdr.Haslo = rmua.Haslo;
+                    if (linijki.Length > 4 && !string.IsNullOrEmpty(linijki[4]))
+                    {
+                        owdr.SerwerTCP = hs.Decrypt(linijki[4], "<passphrase>", "<salt>", 2, "<init-vector-16>", 256);
+                    }
+
+                    if (linijki.Length > 5 && !string.IsNullOrEmpty(linijki[5]))
+                    {
+                        string tmpLinijka = linijki[5];
+                        linijki = tmpLinijka.Split(';');
+
+                        int iTmp = 0;
+                        if (linijki.Length > 0 && !string.IsNullOrEmpty(linijki[0]) && Int32.TryParse(linijki[0], out iTmp))
+                        {
+                            owdr.AppId = iTmp;
+                        }
+                        if(linijki.Length > 1 && !string.IsNullOrEmpty(linijki[1]))
+                        {
+                            owdr.AppNazwa = linijki[1];
+                        }
+                        if (linijki.Length > 2 && !string.IsNullOrEmpty(linijki[2]))
+                        {
+                            owdr.AppOpis = linijki[2];
+                        }
+                        // Any positive number means true, and an unparsable flag keeps the default
+                        // of true.
+                        if (linijki.Length > 3 && !string.IsNullOrEmpty(linijki[3]) && Int32.TryParse(linijki[3], out iTmp))
+                        {
+                            owdr.AppCzyBasen = iTmp>0;
+                        }
+                        
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    throw new oException("Błąd dekodowania", ex);
+                }
+            }
+            else
+            {
+                throw new oException(oException.Typ.FileNotFound);
+            }
+            return owdr;
+        }
+    }
+}
