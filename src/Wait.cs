@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Konfigurator
+{
+    /// <summary>
+    /// Shown while a long task runs, with the message that names it; it has no buttons.
+    /// </summary>
+    public partial class Wait : Form
+    {
+        public Wait(string message)
+        {
+            InitializeComponent();
+            lbl_komunikat.Text = message;
+        }
+    }
+}
