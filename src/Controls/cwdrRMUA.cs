@@ -77,7 +77,7 @@ namespace Konfigurator.Controls
         {
             // Copies the form into config before saving.
             rewrite();
-            config.Zapisz();
+            config.Zapisz(file);
         }
         
         private void rewrite()

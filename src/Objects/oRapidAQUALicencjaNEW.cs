@@ -31,7 +31,7 @@ namespace Konfigurator.Objects
             {
                 string[] lines = new string[1];
                 hash_algorithm Enc = new hash_algorithm("SHA1");
-                string line = NIP.Replace('-', Char.MinValue) + "|" + NazwaFirmy + "|" + AdresFirmy + '|' + DataZakupu.ToShortDateString() + '|' + DataGwarancji.ToShortDateString() + '|' + DataAbonamentu.ToShortDateString() +
+                string line = NIP.Replace("-", "") + "|" + NazwaFirmy + "|" + AdresFirmy + '|' + DataZakupu.ToShortDateString() + '|' + DataGwarancji.ToShortDateString() + '|' + DataAbonamentu.ToShortDateString() +
                     '|' + LiczbaStanowisk + "|" + (FunkcRezerwacjeOsobowe ? "REZERWACJE" : "") + '|' + (FunkcLojal ? "LOJAL" : "") + '|' + (FunkcAnalizy ? "ANALIZY" : "") + '|' + (FunkcParking ? "PARKING" : "") + '|' +
                     (FunkcBilety ? "BILETY" : "");
                 lines[0] = Enc.Encrypt(line, "PassphrasePlaceholder", "SaltPlaceholder", 2, "IV_PLACEHOLDER16", 256);

@@ -140,6 +140,7 @@ namespace Konfigurator.Objects
 
         public void Zapisz(string nazwaPliku)
         {
+            base.Zapisz(nazwaPliku);
             try
             {
                 string[] lines = new string[8];

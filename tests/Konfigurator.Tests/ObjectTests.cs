@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Konfigurator.Controls;
 using Konfigurator.Objects;
@@ -80,6 +81,49 @@ namespace Konfigurator.Tests
         public void Nip_CheckDigitOfTheDashedForm(string nip, bool valid)
         {
             Assert.Equal(valid, NIP.sprawdz(nip));
+        }
+
+        [Fact]
+        public void StandardV2_SavesEveryFieldThatLoadsBack()
+        {
+            string file = oStandard.FileName;
+            new oStandardV2
+            {
+                Serwer = "srv", Baza = "baza", Uzytkownik = "user", Haslo = "haslo",
+                BazaSimple = "prosta", Firma = "Firma", NIP = "123-456-32-18", ZakladNr = 4,
+                DataZakupu = new DateTime(2026, 1, 15), DataGwarancji = new DateTime(2027, 1, 15), DataAbonamentu = new DateTime(2026, 7, 1)
+            }.Zapisz(file);
+
+            oStandardV2 loaded = oStandardV2.Load(file);
+            Assert.Equal(new[] { "srv", "baza", "user", "haslo" }, new[] { loaded.Serwer, loaded.Baza, loaded.Uzytkownik, loaded.Haslo });
+            Assert.Equal(new[] { "prosta", "Firma", "123-456-32-18" }, new[] { loaded.BazaSimple, loaded.Firma, loaded.NIP });
+            Assert.Equal(4, loaded.ZakladNr);
+            Assert.Equal(new DateTime(2026, 1, 15), loaded.DataZakupu);
+            Assert.Equal(new DateTime(2027, 1, 15), loaded.DataGwarancji);
+            Assert.Equal(new DateTime(2026, 7, 1), loaded.DataAbonamentu);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Licence_SavesEveryFieldThatLoadsBack(bool flags)
+        {
+            string file = Path.Combine(Dir, "config_lic.prm");
+            new oRapidAQUALicencjaNEW
+            {
+                NIP = "123-456-32-18", NazwaFirmy = "Firma", AdresFirmy = "Ulica 1", LiczbaStanowisk = 5,
+                DataZakupu = new DateTime(2026, 1, 15), DataGwarancji = new DateTime(2027, 1, 15), DataAbonamentu = new DateTime(2026, 7, 1),
+                FunkcRezerwacjeOsobowe = flags, FunkcBilety = flags, FunkcLojal = flags, FunkcAnalizy = flags, FunkcParking = flags
+            }.Zapisz(file);
+
+            oRapidAQUALicencjaNEW loaded = oRapidAQUALicencjaNEW.Load(file);
+            Assert.Equal(new[] { "1234563218", "Firma", "Ulica 1" }, new[] { loaded.NIP, loaded.NazwaFirmy, loaded.AdresFirmy });
+            Assert.Equal(5, loaded.LiczbaStanowisk);
+            Assert.Equal(new DateTime(2026, 1, 15), loaded.DataZakupu);
+            Assert.Equal(new DateTime(2027, 1, 15), loaded.DataGwarancji);
+            Assert.Equal(new DateTime(2026, 7, 1), loaded.DataAbonamentu);
+            Assert.Equal(new[] { flags, flags, flags, flags, flags },
+                new[] { loaded.FunkcRezerwacjeOsobowe, loaded.FunkcBilety, loaded.FunkcLojal, loaded.FunkcAnalizy, loaded.FunkcParking });
         }
     }
 }

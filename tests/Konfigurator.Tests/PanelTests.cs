@@ -51,5 +51,62 @@ namespace Konfigurator.Tests
             }
             Assert.False(File.Exists(oStandard.FileName));
         }
+
+        private static fKonfigurator OpenRmua()
+        {
+            fKonfigurator window = new fKonfigurator(new cwdrRMUA());
+            window.Show();
+            return window;
+        }
+
+        [Fact]
+        public void RmuaPanel_ShowsAccessConfigAndSavesAChangedFirm()
+        {
+            new owdrRMUA { Baza = "baza.mdb", Haslo = "haslo", Firma = "Stara" }.Zapisz(oStandard.FileName);
+            using (fKonfigurator window = OpenRmua())
+            {
+                Assert.True(((RadioButton)Field(window, "rdb_access")).Checked);
+                Assert.Equal("baza.mdb", Field(window, "txt_baza").Text);
+                Assert.Equal("Stara", Field(window, "txt_firma").Text);
+                Field(window, "txt_firma").Text = "Nowa";
+                Assert.Null(window.Zapisz());
+            }
+            owdrRMUA saved = owdrRMUA.Load(oStandard.FileName);
+            Assert.Equal("Nowa", saved.Firma);
+            Assert.Equal("baza.mdb", saved.Baza);
+            Assert.Equal("haslo", saved.Haslo);
+        }
+
+        [Fact]
+        public void RmuaPanel_AccessMode_SkipsServerAndUserAndSavesThemBlank()
+        {
+            new owdrRMUA { Serwer = "srv", Baza = "baza", Uzytkownik = "user", Haslo = "haslo", Firma = "Firma" }.Zapisz(oStandard.FileName);
+            using (fKonfigurator window = OpenRmua())
+            {
+                Assert.True(((RadioButton)Field(window, "rdb_mssql")).Checked);
+                ((RadioButton)Field(window, "rdb_access")).Checked = true;
+                Field(window, "txt_user").Text = "";
+                Assert.Null(window.Zapisz());
+            }
+            owdrRMUA saved = owdrRMUA.Load(oStandard.FileName);
+            Assert.Equal("", saved.Serwer);
+            Assert.Equal("", saved.Uzytkownik);
+            Assert.Equal("baza", saved.Baza);
+        }
+
+        [Fact]
+        public void RmuaPanel_MissingFirm_IsNotSaved()
+        {
+            using (fKonfigurator window = OpenRmua())
+            {
+                Field(window, "txt_serwer").Text = "srv";
+                Field(window, "txt_baza").Text = "baza";
+                Field(window, "txt_user").Text = "user";
+                Field(window, "txt_password").Text = "haslo";
+                Field(window, "txt_password_confirm").Text = "haslo";
+                Assert.Equal("Proszę podać nazwę firmy!", window.Zapisz());
+            }
+            Assert.False(File.Exists(oStandard.FileName));
+        }
     }
 }
