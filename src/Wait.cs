@@ -12,5 +12,15 @@ namespace Konfigurator
             InitializeComponent();
             lbl_komunikat.Text = message;
         }
+
+        /// <summary>
+        /// The caller blocks its thread next, so the window's pending events (under Mono, its
+        /// mapping and first paint) are handled here.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            Application.DoEvents();
+        }
     }
 }
