@@ -24,6 +24,11 @@ namespace Konfigurator.Tests
             {
                 Assert.Equal("srv", Field(window, "txt_db_serwer").Text);
                 Assert.Equal("haslo", Field(window, "txt_db_password_confirm").Text);
+                TextBox password = (TextBox)Field(window, "txt_db_password");
+                ((CheckBox)Field(window, "chb_pokaz_haslo")).Checked = true;
+                Assert.Equal('\0', password.PasswordChar);
+                ((CheckBox)Field(window, "chb_pokaz_haslo")).Checked = false;
+                Assert.Equal('*', password.PasswordChar);
                 Field(window, "txt_db_name").Text = "nowa";
                 Assert.Null(window.Zapisz());
             }
