@@ -51,6 +51,10 @@ namespace Konfigurator.Controls
                 {
                     rdb_access.Checked = true;
                 }
+                else
+                {
+                    rdb_mssql.Checked = true;
+                }
             }
             catch 
             {

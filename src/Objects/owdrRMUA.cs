@@ -44,7 +44,7 @@ namespace Konfigurator.Objects
         public void Zapisz()
         {
             Assembly asm = Assembly.GetEntryAssembly();
-            Zapisz(Path.Combine(Path.GetDirectoryName(asm.Location), "config.prm"));
+            Zapisz(Path.Combine(Environment.CurrentDirectory, "config.prm"));
         }
 
         public void Zapisz(string nazwaPliku)

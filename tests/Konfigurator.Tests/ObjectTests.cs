@@ -56,6 +56,10 @@ namespace Konfigurator.Tests
             owdrRMUA loaded = owdrRMUA.Load(file);
             Assert.Equal("Firma ABC", loaded.Firma);
             Assert.Equal("srv", loaded.Serwer);
+
+            loaded.Firma = "Nowa";
+            loaded.Zapisz();
+            Assert.Equal("Nowa", owdrRMUA.Load().Firma);
         }
 
         [Fact]
