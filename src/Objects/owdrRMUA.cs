@@ -43,8 +43,7 @@ namespace Konfigurator.Objects
 
         public void Zapisz()
         {
-            Assembly asm = Assembly.GetEntryAssembly();
-            Zapisz(Path.Combine(Environment.CurrentDirectory, "config.prm"));
+            Zapisz(oStandard.FileName);
         }
 
         public void Zapisz(string nazwaPliku)
