@@ -21,7 +21,6 @@ namespace Konfigurator.Objects
 
         public void Zapisz()
         {
-            System.Reflection.Assembly exe = System.Reflection.Assembly.GetEntryAssembly();
             Zapisz(Path.Combine(System.Environment.CurrentDirectory, "config_lic.prm"));
         }
 
@@ -45,7 +44,6 @@ namespace Konfigurator.Objects
 
         public static oRapidAQUALicencjaNEW Load()
         {
-            System.Reflection.Assembly exe = System.Reflection.Assembly.GetEntryAssembly();
             return Load(Path.Combine(System.Environment.CurrentDirectory, "config_lic.prm"));
         }
 

@@ -1,7 +1,6 @@
 using System;
 using Encrypt;
 using System.IO;
-using System.Reflection;
 
 namespace Konfigurator.Objects
 {
@@ -21,7 +20,6 @@ namespace Konfigurator.Objects
         public void Zapisz()
         {
 
-            Assembly asm = Assembly.GetEntryAssembly();
             Zapisz(Path.Combine(Environment.CurrentDirectory, "config.prm"));
         }
 
@@ -74,7 +72,6 @@ namespace Konfigurator.Objects
         }
         public static oRapidAUA Load()
         {
-            Assembly asm = Assembly.GetEntryAssembly();
             return Load(Path.Combine(Environment.CurrentDirectory, "config.prm"));
             
         }

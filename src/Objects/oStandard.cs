@@ -16,7 +16,6 @@ namespace Konfigurator.Objects
         {
             get 
             {
-                System.Reflection.Assembly exe = System.Reflection.Assembly.GetEntryAssembly();
                 return Path.Combine(System.Environment.CurrentDirectory, "config.prm");
             }
         }
@@ -67,7 +66,6 @@ namespace Konfigurator.Objects
 
         public static oStandard Load()
         {
-            System.Reflection.Assembly exe = System.Reflection.Assembly.GetEntryAssembly();
             return Load(FileName);
         }
 
@@ -107,7 +105,7 @@ namespace Konfigurator.Objects
             try
             {
                 hash_algorithm Enc = new hash_algorithm("SHA1");
-                string decryptedValue = Enc.Decrypt(hash_string, "PassphrasePlaceholder", "SaltPlaceholder", 2, "IV_PLACEHOLDER16", 256);
+                Enc.Decrypt(hash_string, "PassphrasePlaceholder", "SaltPlaceholder", 2, "IV_PLACEHOLDER16", 256);
 
                 return true;
 

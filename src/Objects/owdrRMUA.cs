@@ -1,7 +1,6 @@
 using System;
 using Encrypt;
 using System.IO;
-using System.Reflection;
 
 
 namespace Konfigurator.Objects
@@ -97,7 +96,6 @@ namespace Konfigurator.Objects
         }
         public static owdrRMUA Load()
         {
-            Assembly asm = Assembly.GetEntryAssembly();
             return Load(Path.Combine(Environment.CurrentDirectory, "config.prm"), false);
         }
         public static owdrRMUA Load(string nazwaPliku)
