@@ -34,21 +34,21 @@ namespace Konfigurator.Objects
 
             string[] linijki = new string[6];
 
-            string[] tmp2 = new string[0];
+            string[] linijkiPliku = new string[0];
 
             try
             {
                 if (File.Exists(nazwaPliku))
                 {
-                    tmp2 = File.ReadAllLines(nazwaPliku);
+                    linijkiPliku = File.ReadAllLines(nazwaPliku);
                 }
             }
             catch { }
 
             // At most six lines are kept, so any later lines in the file are dropped on save.
-            for (int i = 0; i < linijki.Length && i < tmp2.Length; i++)
+            for (int i = 0; i < linijki.Length && i < linijkiPliku.Length; i++)
             {
-                linijki[i] = tmp2[i];
+                linijki[i] = linijkiPliku[i];
             }
 
             try
@@ -78,9 +78,9 @@ namespace Konfigurator.Objects
         public static oRapidAUA Load(string nazwaPliku)
         {
 
-            oStandard rmua = oStandard.Load(nazwaPliku);
+            oStandard std = oStandard.Load(nazwaPliku);
 
-            oRapidAUA owdr = null;
+            oRapidAUA config = null;
             if (File.Exists(nazwaPliku))
             {
                 try
@@ -90,39 +90,38 @@ namespace Konfigurator.Objects
                     hash_algorithm hs = new hash_algorithm("SHA1");
 
 
-                    owdr = new oRapidAUA();
-                    owdr.Serwer = rmua.Serwer;
-                    owdr.Baza = rmua.Baza;
-                    owdr.Uzytkownik = rmua.Uzytkownik;
-                    owdr.Haslo = rmua.Haslo;
+                    config = new oRapidAUA();
+                    config.Serwer = std.Serwer;
+                    config.Baza = std.Baza;
+                    config.Uzytkownik = std.Uzytkownik;
+                    config.Haslo = std.Haslo;
                     if (linijki.Length > 4 && !string.IsNullOrEmpty(linijki[4]))
                     {
-                        owdr.SerwerTCP = hs.Decrypt(linijki[4], "<passphrase>", "<salt>", 2, "<init-vector-16>", 256);
+                        config.SerwerTCP = hs.Decrypt(linijki[4], "<passphrase>", "<salt>", 2, "<init-vector-16>", 256);
                     }
 
                     if (linijki.Length > 5 && !string.IsNullOrEmpty(linijki[5]))
                     {
-                        string tmpLinijka = linijki[5];
-                        linijki = tmpLinijka.Split(';');
+                        string[] pola = linijki[5].Split(';');
 
                         int iTmp = 0;
-                        if (linijki.Length > 0 && !string.IsNullOrEmpty(linijki[0]) && Int32.TryParse(linijki[0], out iTmp))
+                        if (pola.Length > 0 && !string.IsNullOrEmpty(pola[0]) && Int32.TryParse(pola[0], out iTmp))
                         {
-                            owdr.AppId = iTmp;
+                            config.AppId = iTmp;
                         }
-                        if(linijki.Length > 1 && !string.IsNullOrEmpty(linijki[1]))
+                        if(pola.Length > 1 && !string.IsNullOrEmpty(pola[1]))
                         {
-                            owdr.AppNazwa = linijki[1];
+                            config.AppNazwa = pola[1];
                         }
-                        if (linijki.Length > 2 && !string.IsNullOrEmpty(linijki[2]))
+                        if (pola.Length > 2 && !string.IsNullOrEmpty(pola[2]))
                         {
-                            owdr.AppOpis = linijki[2];
+                            config.AppOpis = pola[2];
                         }
                         // Any positive number means true, and an unparsable flag keeps the default
                         // of true.
-                        if (linijki.Length > 3 && !string.IsNullOrEmpty(linijki[3]) && Int32.TryParse(linijki[3], out iTmp))
+                        if (pola.Length > 3 && !string.IsNullOrEmpty(pola[3]) && Int32.TryParse(pola[3], out iTmp))
                         {
-                            owdr.AppCzyBasen = iTmp>0;
+                            config.AppCzyBasen = iTmp>0;
                         }
                         
                     }
@@ -137,7 +136,7 @@ namespace Konfigurator.Objects
             {
                 throw new oException(oException.Typ.FileNotFound);
             }
-            return owdr;
+            return config;
         }
     }
 }

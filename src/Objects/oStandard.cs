@@ -191,16 +191,16 @@ namespace Konfigurator.Objects
                 if (lines.Length > 7 && !string.IsNullOrEmpty(lines[7]))
                 {
                     string line = Enc.Decrypt(lines[7], "PassphrasePlaceholder", "SaltPlaceholder", 2, "IV_PLACEHOLDER16", 256);
-                    string[] liness = line.Split(';');
+                    string[] fields = line.Split(';');
                     DateTime date = DateTime.MinValue;
                     short _iTmp = -1;
-                    if (liness.Length > 0 && Int16.TryParse(liness[0], out _iTmp)) 
+                    if (fields.Length > 0 && Int16.TryParse(fields[0], out _iTmp)) 
                         config.ZakladNr = _iTmp;
-                    if (liness.Length > 1 && DateTime.TryParse(liness[1], out date)) 
+                    if (fields.Length > 1 && DateTime.TryParse(fields[1], out date)) 
                         config.DataZakupu = date;
-                    if (liness.Length > 2 && DateTime.TryParse(liness[2], out date))
+                    if (fields.Length > 2 && DateTime.TryParse(fields[2], out date))
                         config.DataGwarancji = date;
-                    if (liness.Length > 3 && DateTime.TryParse(liness[3], out date))
+                    if (fields.Length > 3 && DateTime.TryParse(fields[3], out date))
                         config.DataAbonamentu = date;
                 }
             }

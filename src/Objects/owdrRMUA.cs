@@ -53,20 +53,20 @@ namespace Konfigurator.Objects
 
             string[] linijki = new string[5];
 
-            string[] tmp2 = new string[0];
+            string[] linijkiPliku = new string[0];
 
             try
             {
                 if (File.Exists(nazwaPliku))
                 {
-                    tmp2 = File.ReadAllLines(nazwaPliku);
+                    linijkiPliku = File.ReadAllLines(nazwaPliku);
                 }
             }
             catch { }
 
-            for (int i = 0; i < linijki.Length && i < tmp2.Length; i++)
+            for (int i = 0; i < linijki.Length && i < linijkiPliku.Length; i++)
             {
-                linijki[i] = tmp2[i];
+                linijki[i] = linijkiPliku[i];
             }
 
             try
@@ -109,7 +109,7 @@ namespace Konfigurator.Objects
         /// </summary>
         public static owdrRMUA Load(string nazwaPliku, bool firmaHASH)
         {
-            oStandard rmua = oStandard.Load(nazwaPliku);
+            oStandard std = oStandard.Load(nazwaPliku);
 
             owdrRMUA owdr = null;
             if (File.Exists(nazwaPliku))
@@ -122,10 +122,10 @@ namespace Konfigurator.Objects
                     // the still-empty Firma.
                     owdr.firmaHash= firmaHASH;
 
-                    owdr.Serwer = rmua.Serwer;
-                    owdr.Baza = rmua.Baza;
-                    owdr.Uzytkownik = rmua.Uzytkownik;
-                    owdr.Haslo = rmua.Haslo;
+                    owdr.Serwer = std.Serwer;
+                    owdr.Baza = std.Baza;
+                    owdr.Uzytkownik = std.Uzytkownik;
+                    owdr.Haslo = std.Haslo;
 
                     if (linijki.Length > 4 && !string.IsNullOrEmpty(linijki[4]))
                     {
