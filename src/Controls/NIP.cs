@@ -19,13 +19,13 @@ namespace Konfigurator.Controls
              {
                  if (cyfra != '-' && x < 9)
                  {
-                     suma_kontrolna += ((int)cyfra - 48) * t[x];
+                     suma_kontrolna += (cyfra - 48) * t[x];
                      x++;
                  }
              }
              suma_kontrolna = suma_kontrolna % 11;
 
-             if (suma_kontrolna == (int)nr_nip.ToCharArray()[12] - 48)
+             if (suma_kontrolna == nr_nip[12] - 48)
                  return true;
              
              return false;

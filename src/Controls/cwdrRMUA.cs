@@ -122,7 +122,7 @@ namespace Konfigurator.Controls
         {
             foreach (Control c in groupBox1.Controls)
             {
-                if ((rdb_access.Checked == true && (c == txt_serwer || c == txt_user)))
+                if (rdb_access.Checked && (c == txt_serwer || c == txt_user))
                     continue;
 
                 if (c is TextBox)
