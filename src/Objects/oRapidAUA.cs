@@ -20,7 +20,7 @@ namespace Konfigurator.Objects
         public void Zapisz()
         {
 
-            Zapisz(Path.Combine(Environment.CurrentDirectory, "config.prm"));
+            Zapisz(oStandard.FileName);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Konfigurator.Objects
         }
         public static oRapidAUA Load()
         {
-            return Load(Path.Combine(Environment.CurrentDirectory, "config.prm"));
+            return Load(oStandard.FileName);
             
         }
         public static oRapidAUA Load(string nazwaPliku)

@@ -96,7 +96,7 @@ namespace Konfigurator.Objects
         }
         public static owdrRMUA Load()
         {
-            return Load(Path.Combine(Environment.CurrentDirectory, "config.prm"), false);
+            return Load(oStandard.FileName, false);
         }
         public static owdrRMUA Load(string nazwaPliku)
         {
